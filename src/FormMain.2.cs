@@ -44,7 +44,7 @@ namespace BRAVOTIX
                     for (int i = 0; i < size; i++)
                     {
                         ushort num = Convert.ToUInt16(stringis[i, 0]);
-                        int index = MBList.FindIndex(delegate(MBTable itm) { return itm.num == num; });
+                        int index = MBList.FindIndex(delegate(MBTable itm) { return itm.addr == num; });
                         if (index >= 0)
                         {
                             MBTable tbl = MBList[index];
@@ -101,7 +101,7 @@ namespace BRAVOTIX
                 // value differs from the drive's, since the message after it tells the user that
                 // communication is now offline.
                 ushort num2 = (ushort)(6010 - 5712);
-                index1 = MBList.FindIndex(delegate(MBTable itm) { return itm.num == num2; });
+                index1 = MBList.FindIndex(delegate(MBTable itm) { return itm.addr == num2; });
                 if (index1 < 0)
                 {
                     DateTime tm = DateTime.Now;
@@ -165,7 +165,7 @@ namespace BRAVOTIX
                     for (int i = 0; i < size; i++)
                     {
                         ushort num = Convert.ToUInt16(stringis[i, 0]);
-                        int index = MBList.FindIndex(delegate(MBTable itm) { return itm.num == num; });
+                        int index = MBList.FindIndex(delegate(MBTable itm) { return itm.addr == num; });
                         if (index >= 0)
                         {
                             MBTable tbl = MBList[index];
@@ -193,7 +193,7 @@ namespace BRAVOTIX
                     }
                 }
                 ushort num2 = (ushort)(6010 - 5712);
-                index1 = MBList.FindIndex(delegate(MBTable itm) { return itm.num == num2; });
+                index1 = MBList.FindIndex(delegate(MBTable itm) { return itm.addr == num2; });
                 if (index1 < 0) Console.WriteLine(DateTime.Now.ToString() + "index not found:" + num2.ToString());
                 table1 = MBList[index1];
                 if (MBDTValue[table1.valueindex] == MBValue[table1.valueindex])

@@ -5,8 +5,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using Modbus.Device;
-using Modbus.Data;
-using Modbus.Utility;
 using BRAVOTIX;
 using BRAVOTIX.Properties;
 using System.Runtime.CompilerServices;

@@ -889,7 +889,7 @@ namespace BRAVOTIX
         /// One register entry. addr is its first register, length its size in 16-bit words, and
         /// valueindex its slot in MBValue and MBDTValue. Min and Max are the inclusive range
         /// checked before writes, and console holds the controls that show it through DispData with
-        /// Disptype.
+        /// Disptype. save is 1 for the parameters that the .par files and the parameter page carry.
         /// </summary>
         public struct MBTable
         {
@@ -901,6 +901,7 @@ namespace BRAVOTIX
             internal Int64 Min;
             internal Int64 Max;
             internal int sign;
+            internal int save;
         }
     }
 }

@@ -557,7 +557,7 @@ namespace BRAVOTIX
                                         // The address must belong to an MBList entry with save ==
                                         // 1. A non-numeric address throws and lands in the catch
                                         // below as "import failed".
-                                        int index1 = MBList.FindIndex(t=>(t.save==1)&&(t.Address == Convert.ToUInt16(split_data[0])));
+                                        int index1 = MBList.FindIndex(t=>(t.save==1)&&(t.addr == Convert.ToUInt16(split_data[0])));
                                         if (index1 >= 0)
                                         {
                                             MBTable tb1 = MBList[index1];
@@ -697,7 +697,7 @@ namespace BRAVOTIX
                             // Every address in ParaSetList needs a save == 1 entry in MBList.
                             // Otherwise index1 is -1, the indexer throws, and the catch reports
                             // failure, leaving whatever was already written in the file.
-                            int index1 = MBList.FindIndex(t => (t.save == 1) && (t.Address == add));
+                            int index1 = MBList.FindIndex(t => (t.save == 1) && (t.addr == add));
                             MBTable tb1 = MBList[index1];
                             String stw = add.ToString();
                             stw = stw + '\t';

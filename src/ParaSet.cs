@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using MODBUS;
 using System.Text;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
