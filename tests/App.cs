@@ -129,7 +129,10 @@ namespace BRAVOTIX.Tests
             return Find("MessageBoxForm", timeoutMs) == null;
         }
 
-        /// <summary>Waits for a file dialog, types the path into it and presses Open or Save.</summary>
+        /// <summary>
+        /// Waits for a file dialog, types the path into it, presses Open or Save and waits until the
+        /// form has dealt with the file.
+        /// </summary>
         public void AnswerFile(string path)
         {
             Form dialog = Find("DialogForm", 20000);
@@ -140,6 +143,19 @@ namespace BRAVOTIX.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
                 ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
             }));
+            Wait(Begin(() => { }));
+        }
+
+        /// <summary>Picks the drive's line and station and clicks Connect; waits until it is done.</summary>
+        public void Connect(string station)
+        {
+            Ui(() =>
+            {
+                Get<ComboBox>("SerialportNO").SelectedItem = "/dev/ttyUSB0";
+                Get<TextBox>("DeviceAddr").Text = station;
+            });
+            Click("ConnectButton");
+            Wait(Begin(() => { }));
         }
 
         public void Dispose()

@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the program and its tests, runs the tests under Mono (under Xvfb where there is no
-# display) and ends with the line "N passed, N failed".
+# display) with the serial line of stubs/start.sh, and ends with the line "N passed, N failed".
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build tests/BRAVOTIX.Tests.csproj -nologo -v q
@@ -10,7 +10,7 @@ if [ -z "${DISPLAY:-}" ]; then
     tests=(xvfb-run -a -s "-screen 0 1280x1024x24" "${tests[@]}")
 fi
 set +e
-"${tests[@]}" 2>&1 | tee /tmp/bravotix-tests.log
+bash stubs/start.sh "${tests[@]}" 2>&1 | tee /tmp/bravotix-tests.log
 status=${PIPESTATUS[0]}
 set -e
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/bravotix-tests.log | tail -n 1 |
