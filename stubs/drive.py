@@ -5,6 +5,7 @@ holding registers 0 to 2047 that store what is written and return it, and it ans
 station address; register 298 holds its own station number, as the program checks."""
 import asyncio
 import sys
+import threading
 
 from pymodbus.datastore import ModbusSequentialDataBlock, ModbusServerContext, ModbusSlaveContext
 from pymodbus.server.async_io import ModbusSerialServer
@@ -40,8 +41,20 @@ def first_contents():
     return registers
 
 
+def console(store):
+    """Lines on standard input stand for the drive's own working: "address value" changes a
+    register, "address" prints it."""
+    for line in sys.stdin:
+        words = [int(word) for word in line.split()]
+        if len(words) == 2:
+            store.setValues(3, words[0], words[1:])
+        elif len(words) == 1:
+            print(store.getValues(3, words[0], 1)[0], flush=True)
+
+
 async def serve(port):
     store = ModbusSlaveContext(hr=ModbusSequentialDataBlock(0, first_contents()), zero_mode=True)
+    threading.Thread(target=console, args=(store,), daemon=True).start()
     server = ModbusSerialServer(ModbusServerContext(slaves=store, single=True), framer=ModbusRtuFramer, port=port, baudrate=19200)
     await server.start()
     # Like a drive just powered on, it takes no request that was sent before it was there.

@@ -71,10 +71,23 @@ namespace BRAVOTIX.Tests
             });
         }
 
-        /// <summary>Calls one of the form's own methods on the UI thread.</summary>
-        public object Call(string method, params object[] args)
+        /// <summary>Reads on the UI thread until the value is the expected one or 8 s have passed.</summary>
+        public void Eventually<T>(T expected, Func<T> read)
         {
-            return Ui(() => typeof(FormMain).GetMethod(method, Any, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(Form, args));
+            DateTime end = DateTime.Now.AddSeconds(8);
+            T value = Ui(read);
+            while (!Equals(value, expected) && DateTime.Now < end)
+            {
+                Thread.Sleep(100);
+                value = Ui(read);
+            }
+            Assert.Equal(expected, value);
+        }
+
+        /// <summary>Has a control raise one of its protected events, as the framework does.</summary>
+        public void Raise(Control control, string method, EventArgs e)
+        {
+            Begin(() => control.GetType().GetMethod(method, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e }));
         }
 
         public void Wait(IAsyncResult work)

@@ -17,8 +17,20 @@ namespace BRAVOTIX.Tests
         {
             string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Drive).Assembly.Location), "..", "..", "..", ".."));
             string port = Environment.GetEnvironmentVariable("BRAVOTIX_DRIVE_PORT") ?? "/tmp/bravotix-drive";
-            process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "stubs/drive.py " + port) { WorkingDirectory = root, UseShellExecute = false, RedirectStandardOutput = true });
+            process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "stubs/drive.py " + port) { WorkingDirectory = root, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
             Assert.Equal("ready", process.StandardOutput.ReadLine());
+        }
+
+        /// <summary>Changes a register in the drive, as its own working would.</summary>
+        public void Set(int address, int value)
+        {
+            process.StandardInput.WriteLine(address + " " + value);
+        }
+
+        public int Get(int address)
+        {
+            process.StandardInput.WriteLine(address);
+            return int.Parse(process.StandardOutput.ReadLine());
         }
 
         public void Dispose()
