@@ -5,7 +5,7 @@ set -eu
 cd "$(dirname "$0")/.."
 dotnet build tests/BRAVOTIX.Tests.csproj -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-tests=(mono "$runner" tests/bin/Debug/net48/BRAVOTIX.Tests.dll -noshadow "$@")
+tests=(mono "$runner" tests/bin/Debug/net48/BRAVOTIX.Tests.exe -noshadow "$@")
 if [ -z "${DISPLAY:-}" ]; then
     tests=(xvfb-run -a -s "-screen 0 1280x1024x24" "${tests[@]}")
 fi
