@@ -430,7 +430,7 @@ namespace BRAVOTIX
     private void dataGridSetting_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
     {
       //判斷修改MC數值
-      if (dataGridSetting.CurrentCell.ColumnIndex == 3)
+      if (dataGridSetting.CurrentCell.ColumnIndex == 4)
       {
         // Removing before adding keeps exactly one numinput handler on the reused editing control.
         e.Control.KeyPress -= new KeyPressEventHandler(numinput);

@@ -48,6 +48,22 @@ namespace BRAVOTIX.Tests
                 Assert.Equal(1500, app.Get<long[]>("MBDTValue")[225]);
                 Assert.Equal(Color.Yellow, app.Ui(() => grid[4, 4].Style.BackColor));
 
+                // While a Setting cell is edited, only digits, minus and backspace get through.
+                app.Ui(() =>
+                {
+                    grid.CurrentCell = grid[4, 4];
+                    grid.BeginEdit(true);
+                    MethodInfo press = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (char c in "5-a.")
+                    {
+                        KeyPressEventArgs e = new KeyPressEventArgs(c);
+                        press.Invoke(grid.EditingControl, new object[] { e });
+                        Assert.Equal(c == 'a' || c == '.', e.Handled);
+                    }
+                    grid.CancelEdit();
+                    grid.EndEdit();
+                });
+
                 app.Ui(() => app.Get<ListBox>("listBox1").SelectedIndex = 0);
                 Assert.Equal("299", app.Ui(() => grid[0, 11].Value));
                 Edit(app, 11, "12345");
