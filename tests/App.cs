@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -156,6 +157,26 @@ namespace BRAVOTIX.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
                 ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
             }));
+            Wait(Begin(() => { }));
+        }
+
+        /// <summary>
+        /// Shows a parameter group and puts text into the Setting cell of a parameter, then has
+        /// the grid raise CellValidated for it (Mono's grid raises that event before it commits
+        /// a typed edit, so typing is not used). Returns once the form has dealt with it or
+        /// opened a message box.
+        /// </summary>
+        public void EditSetting(int group, string address, string text)
+        {
+            Begin(() =>
+            {
+                Get<TabControl>("TabPage").SelectedIndex = 2;
+                Get<ListBox>("listBox1").SelectedIndex = group;
+                DataGridView grid = Get<DataGridView>("dataGridSetting");
+                int row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == address).Index;
+                grid[4, row].Value = text;
+                typeof(DataGridView).GetMethod("OnCellValidated", Any).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, row) });
+            });
             Wait(Begin(() => { }));
         }
 

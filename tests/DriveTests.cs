@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,19 +10,6 @@ namespace BRAVOTIX.Tests
         private static string Row(DataGridView grid, int row)
         {
             return string.Join("|", grid.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
-        }
-
-        private static void EditSetting(App app, int group, string address, string text)
-        {
-            app.Ui(() =>
-            {
-                app.Get<TabControl>("TabPage").SelectedIndex = 2;
-                app.Get<ListBox>("listBox1").SelectedIndex = group;
-                DataGridView grid = app.Get<DataGridView>("dataGridSetting");
-                int row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == address).Index;
-                grid[4, row].Value = text;
-                typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, row) });
-            });
         }
 
         [Fact]
@@ -114,19 +100,19 @@ namespace BRAVOTIX.Tests
             using (App app = new App())
             {
                 app.Connect("1");
-                EditSetting(app, 0, "241", "2500");
+                app.EditSetting(0, "241", "2500");
                 Assert.Equal(2500, app.Get<long[]>("MBDTValue")[241]);
                 app.Click("button17");
                 Assert.Equal("Are you sure of Load ROM?", app.Answer(DialogResult.Yes));
                 Assert.Equal("Parameter read succussfully", app.Answer());
                 Assert.Equal(2000, app.Get<long[]>("MBDTValue")[241]);
 
-                EditSetting(app, 0, "241", "2500");
+                app.EditSetting(0, "241", "2500");
                 app.Click("button13");
                 Assert.Equal("Are you sure of Save to ROM? ", app.Answer(DialogResult.Yes));
                 Assert.Equal("Pararmeter write succussfully!", app.Answer());
 
-                EditSetting(app, 0, "298", "7");
+                app.EditSetting(0, "298", "7");
                 app.Click("button13");
                 Assert.Equal("Are you sure of Save to ROM? ", app.Answer(DialogResult.Yes));
                 Assert.Equal("Pararmeter write succussfully.The mailing address had been modified and the communication has been offline.", app.Answer());

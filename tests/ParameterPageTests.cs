@@ -8,20 +8,6 @@ namespace BRAVOTIX.Tests
 {
     public class ParameterPageTests
     {
-        /// <summary>
-        /// Puts text into the Setting cell of a row and has the grid raise CellValidated for it.
-        /// (Mono's grid raises that event before it commits an edit, so typing is not used.)
-        /// </summary>
-        private static void Edit(App app, int row, string text)
-        {
-            app.Begin(() =>
-            {
-                DataGridView grid = app.Get<DataGridView>("dataGridSetting");
-                grid[4, row].Value = text;
-                typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, row) });
-            });
-        }
-
         [Fact]
         public void GroupShowsRangeDriveValueAndNoteAndRefusesBadEdits()
         {
@@ -37,13 +23,13 @@ namespace BRAVOTIX.Tests
                 Assert.Equal(new object[] { "225", "Max. Current", "1000～2000", "0", "0" }, app.Ui(() => new object[] { grid[0, 4].Value, grid[1, 4].Value, grid[2, 4].Value, grid[3, 4].Value, grid[4, 4].Value }));
                 Assert.StartsWith("Current auto-adjust", app.Ui(() => app.Get<TextBox>("PrarNote").Text));
 
-                Edit(app, 4, "3000");
+                app.EditSetting(1, "225", "3000");
                 Assert.Equal("Pararmeter range:1000 ～ 2000", app.Answer());
-                Edit(app, 4, "abc");
+                app.EditSetting(1, "225", "abc");
                 Assert.Equal("Please keyin a vaild number！", app.Answer());
                 Assert.Equal("0", app.Ui(() => grid[4, 4].Value));
 
-                Edit(app, 4, "1500");
+                app.EditSetting(1, "225", "1500");
                 Assert.True(app.NoMessage());
                 Assert.Equal(1500, app.Get<long[]>("MBDTValue")[225]);
                 Assert.Equal(Color.Yellow, app.Ui(() => grid[4, 4].Style.BackColor));
@@ -64,11 +50,9 @@ namespace BRAVOTIX.Tests
                     grid.EndEdit();
                 });
 
-                app.Ui(() => app.Get<ListBox>("listBox1").SelectedIndex = 0);
-                Assert.Equal("299", app.Ui(() => grid[0, 11].Value));
-                Edit(app, 11, "12345");
+                app.EditSetting(0, "299", "12345");
                 Assert.Equal("The Baud Rate must be set a standard value!", app.Answer());
-                Edit(app, 11, "38400");
+                app.EditSetting(0, "299", "38400");
                 Assert.True(app.NoMessage());
                 Assert.Equal(38400, app.Get<long[]>("MBDTValue")[299]);
             }
