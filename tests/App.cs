@@ -91,6 +91,15 @@ namespace BRAVOTIX.Tests
             Begin(() => control.GetType().GetMethod(method, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e }));
         }
 
+        /// <summary>
+        /// Returns once the form has dealt with everything queued before, or has opened a message
+        /// box (whose loop runs the queue too).
+        /// </summary>
+        public void Settle()
+        {
+            Wait(Begin(() => { }));
+        }
+
         public void Wait(IAsyncResult work)
         {
             Assert.True(work.AsyncWaitHandle.WaitOne(60000), "the form did not finish");
@@ -157,7 +166,7 @@ namespace BRAVOTIX.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
                 ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
             }));
-            Wait(Begin(() => { }));
+            Settle();
         }
 
         /// <summary>
@@ -177,7 +186,7 @@ namespace BRAVOTIX.Tests
                 grid[4, row].Value = text;
                 typeof(DataGridView).GetMethod("OnCellValidated", Any).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, row) });
             });
-            Wait(Begin(() => { }));
+            Settle();
         }
 
         /// <summary>Picks the drive's line and station and clicks Connect; waits until it is done.</summary>
@@ -189,7 +198,7 @@ namespace BRAVOTIX.Tests
                 Get<TextBox>("DeviceAddr").Text = station;
             });
             Click("ConnectButton");
-            Wait(Begin(() => { }));
+            Settle();
         }
 
         public void Dispose()

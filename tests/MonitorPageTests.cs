@@ -37,7 +37,7 @@ namespace BRAVOTIX.Tests
                 if (!e.Cancel)
                     typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(textBox, new object[] { EventArgs.Empty });
             });
-            app.Wait(app.Begin(() => { }));
+            app.Settle();
         }
 
         [Fact]
@@ -90,16 +90,16 @@ namespace BRAVOTIX.Tests
                 foreach (var command in new[] { Tuple.Create("button18", 20), Tuple.Create("button19", 13), Tuple.Create("button20", 1), Tuple.Create("button21", 2), Tuple.Create("SPDSTART", 3), Tuple.Create("button22", 6), Tuple.Create("button23", 7), Tuple.Create("button28", 12), Tuple.Create("button29", 8), Tuple.Create("button42", 16), Tuple.Create("button43", 18) })
                 {
                     app.Click(command.Item1);
-                    app.Wait(app.Begin(() => { }));
+                    app.Settle();
                     Assert.Equal(command.Item2, drive.Get(323));
                 }
                 foreach (var jog in new[] { Tuple.Create("button24", 4), Tuple.Create("button25", 5) })
                 {
                     app.Raise(app.Get<Button>(jog.Item1), "OnMouseDown", Left());
-                    app.Wait(app.Begin(() => { }));
+                    app.Settle();
                     Assert.Equal(jog.Item2, drive.Get(323));
                     app.Raise(app.Get<Button>(jog.Item1), "OnMouseUp", Left());
-                    app.Wait(app.Begin(() => { }));
+                    app.Settle();
                     Assert.Equal(6, drive.Get(323));
                 }
             }
@@ -122,18 +122,18 @@ namespace BRAVOTIX.Tests
                 Assert.True(Lit(app, "pictureBox11"));
 
                 app.Raise(app.Get<Button>("button5"), "OnMouseDown", Left());
-                app.Wait(app.Begin(() => { }));
+                app.Settle();
                 Assert.Equal(1, drive.Get(412));
                 app.Raise(app.Get<Button>("button5"), "OnMouseUp", Left());
-                app.Wait(app.Begin(() => { }));
+                app.Settle();
                 Assert.Equal(0, drive.Get(412));
 
                 app.Raise(app.Get<Button>("button34"), "OnMouseClick", Left());
-                app.Wait(app.Begin(() => { }));
+                app.Settle();
                 Assert.Equal(1, drive.Get(412));
                 Assert.Equal(Color.LightGreen, app.Ui(() => app.Get<Button>("button34").BackColor));
                 app.Raise(app.Get<Button>("button34"), "OnMouseClick", Left());
-                app.Wait(app.Begin(() => { }));
+                app.Settle();
                 Assert.Equal(0, drive.Get(412));
             }
         }
@@ -178,12 +178,12 @@ namespace BRAVOTIX.Tests
                 drive.Set(186, 14 << 8 | 0);
                 drive.Set(187, 600);
                 app.Click("button7");
-                app.Wait(app.Begin(() => { }));
+                app.Settle();
                 Assert.True(app.Ui(() => app.Get<FlowLayoutPanel>("flowLayoutPanel1").Visible));
                 Assert.Equal(new[] { "0|600|14:Overvoltage", "1|120|10:Motor overflow", "2|300|13:Under-voltage", "3|450|26:Overload" },
                     app.Ui(() => app.Get<DataGridView>("dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray()));
                 app.Click("button7");
-                app.Wait(app.Begin(() => { }));
+                app.Settle();
                 Assert.False(app.Ui(() => app.Get<FlowLayoutPanel>("flowLayoutPanel1").Visible));
             }
         }
