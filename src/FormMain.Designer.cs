@@ -7,9 +7,7 @@ namespace BRAVOTIX
         /// <summary>
         /// Creates, places and wires the controls. Texts and list items come from FormMain.resx
         /// (and FormMain.zh-CHT.resx), which MultiLanguage.LoadLanguage applies again at every
-        /// start. No combo with a handler gets a selection here. The setting boxes do not cause
-        /// validation themselves: Mono validates every such box when the form closes, and the empty
-        /// ones of a program that never connected would otherwise keep it from closing.
+        /// start. No combo with a handler gets a selection here.
         /// </summary>
         private void InitializeComponent()
         {
@@ -611,7 +609,6 @@ namespace BRAVOTIX
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(145, 23);
             this.textBox3.Tag = "301";
-            this.textBox3.CausesValidation = false;
             this.textBox3.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox3.Validated += new System.EventHandler(this.textBox_Validated);
             this.label11.Location = new System.Drawing.Point(10, 80);
@@ -621,7 +618,6 @@ namespace BRAVOTIX
             this.textBox11.Name = "textBox11";
             this.textBox11.Size = new System.Drawing.Size(145, 23);
             this.textBox11.Tag = "308";
-            this.textBox11.CausesValidation = false;
             this.textBox11.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox11.Validated += new System.EventHandler(this.textBox_Validated);
             this.label15.Location = new System.Drawing.Point(10, 108);
@@ -659,7 +655,6 @@ namespace BRAVOTIX
             this.textBox19.Name = "textBox19";
             this.textBox19.Size = new System.Drawing.Size(145, 23);
             this.textBox19.Tag = "309";
-            this.textBox19.CausesValidation = false;
             this.textBox19.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox19.Validated += new System.EventHandler(this.textBox_Validated);
             this.button7.Location = new System.Drawing.Point(10, 163);
@@ -1064,7 +1059,6 @@ namespace BRAVOTIX
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new System.Drawing.Size(150, 23);
             this.textBox4.Tag = "307";
-            this.textBox4.CausesValidation = false;
             this.textBox4.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox4.Validated += new System.EventHandler(this.textBox_Validated);
             this.label82.Location = new System.Drawing.Point(10, 92);
@@ -1074,7 +1068,6 @@ namespace BRAVOTIX
             this.textBox9.Name = "textBox9";
             this.textBox9.Size = new System.Drawing.Size(150, 23);
             this.textBox9.Tag = "310";
-            this.textBox9.CausesValidation = false;
             this.textBox9.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox9.Validated += new System.EventHandler(this.textBox_Validated);
             this.groupBox3.Location = new System.Drawing.Point(670, 5);
@@ -1205,7 +1198,6 @@ namespace BRAVOTIX
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(135, 23);
             this.textBox1.Tag = "241";
-            this.textBox1.CausesValidation = false;
             this.textBox1.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox1.Validated += new System.EventHandler(this.textBox_Validated);
             this.label30.Location = new System.Drawing.Point(10, 80);
@@ -1215,7 +1207,6 @@ namespace BRAVOTIX
             this.textBox26.Name = "textBox26";
             this.textBox26.Size = new System.Drawing.Size(135, 23);
             this.textBox26.Tag = "242";
-            this.textBox26.CausesValidation = false;
             this.textBox26.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox26.Validated += new System.EventHandler(this.textBox_Validated);
             this.label31.Location = new System.Drawing.Point(10, 108);
@@ -1225,7 +1216,6 @@ namespace BRAVOTIX
             this.textBox18.Name = "textBox18";
             this.textBox18.Size = new System.Drawing.Size(135, 23);
             this.textBox18.Tag = "306";
-            this.textBox18.CausesValidation = false;
             this.textBox18.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox18.Validated += new System.EventHandler(this.textBox_Validated);
             this.label32.Location = new System.Drawing.Point(10, 136);
@@ -1235,7 +1225,6 @@ namespace BRAVOTIX
             this.textBox14.Name = "textBox14";
             this.textBox14.Size = new System.Drawing.Size(135, 23);
             this.textBox14.Tag = "303";
-            this.textBox14.CausesValidation = false;
             this.textBox14.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox14.Validated += new System.EventHandler(this.textBox_Validated);
             this.label34.Location = new System.Drawing.Point(10, 164);
@@ -1245,7 +1234,6 @@ namespace BRAVOTIX
             this.textBox13.Name = "textBox13";
             this.textBox13.Size = new System.Drawing.Size(135, 23);
             this.textBox13.Tag = "304";
-            this.textBox13.CausesValidation = false;
             this.textBox13.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.textBox13.Validated += new System.EventHandler(this.textBox_Validated);
             this.button18.Location = new System.Drawing.Point(320, 380);
@@ -1562,5 +1550,15 @@ namespace BRAVOTIX
         }
 
         #endregion
+
+        /// <summary>
+        /// Mono's Form validates every child when it closes, and the empty setting boxes of a program
+        /// that never connected would keep it open. The boxes are checked as they are left, so
+        /// closing validates none.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return true;
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,17 +24,19 @@ namespace BRAVOTIX.Tests
             return new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
         }
 
-        /// <summary>Types into a setting box and leaves it: Validating, then Validated unless cancelled.</summary>
+        /// <summary>
+        /// Shows the monitor page, puts the focus in a setting box, types into it and moves the
+        /// focus on as Tab does; returns once the form has dealt with it or opened a message box.
+        /// </summary>
         private static void Type(App app, string box, string text)
         {
             app.Begin(() =>
             {
                 TextBox textBox = app.Get<TextBox>(box);
+                app.Get<TabControl>("TabPage").SelectedIndex = 1;
+                textBox.Focus();
                 textBox.Text = text;
-                CancelEventArgs e = new CancelEventArgs();
-                typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(textBox, new object[] { e });
-                if (!e.Cancel)
-                    typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(textBox, new object[] { EventArgs.Empty });
+                textBox.Parent.SelectNextControl(textBox, true, true, true, true);
             });
             app.Settle();
         }
@@ -149,6 +150,9 @@ namespace BRAVOTIX.Tests
                 Assert.Equal("Pararmeter range：1 ～ 5000", app.Answer());
                 Assert.Equal("100", Text(app, "textBox3"));
                 Assert.Equal(100, drive.Get(301));
+                Type(app, "textBox3", "abc");
+                Assert.Equal("Please keyin a vaild number！", app.Answer());
+                Assert.Equal("100", Text(app, "textBox3"));
                 Type(app, "textBox3", "250");
                 Assert.Equal(250, drive.Get(301));
                 Assert.Equal("250", Text(app, "textBox3"));
