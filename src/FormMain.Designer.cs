@@ -7,7 +7,8 @@ namespace BRAVOTIX
         /// <summary>
         /// Creates, places and wires the controls. Texts and list items come from FormMain.resx
         /// (and FormMain.zh-CHT.resx), which MultiLanguage.LoadLanguage applies again at every
-        /// start. No combo with a handler gets a selection here.
+        /// start. No combo with a handler gets a selection here. dataGridSetting_CellValidated also
+        /// runs at CellEndEdit: Mono's grid raises CellValidated before it stores a typed value.
         /// </summary>
         private void InitializeComponent()
         {
@@ -1332,6 +1333,7 @@ namespace BRAVOTIX
             this.dataGridSetting.Size = new System.Drawing.Size(790, 400);
             this.dataGridSetting.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridSetting_CellEnter);
             this.dataGridSetting.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridSetting_CellValidated);
+            this.dataGridSetting.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridSetting_CellValidated);
             this.dataGridSetting.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridSetting_EditingControlShowing);
             this.PraData_Addr.Name = "PraData_Addr";
             this.PraData_Addr.ReadOnly = true;

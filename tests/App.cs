@@ -170,10 +170,8 @@ namespace BRAVOTIX.Tests
         }
 
         /// <summary>
-        /// Shows a parameter group and puts text into the Setting cell of a parameter, then has
-        /// the grid raise CellValidated for it (Mono's grid raises that event before it commits
-        /// a typed edit, so typing is not used). Returns once the form has dealt with it or
-        /// opened a message box.
+        /// Shows a parameter group, types text into the Setting cell of a parameter and ends the
+        /// edit as Enter does. Returns once the form has dealt with it or opened a message box.
         /// </summary>
         public void EditSetting(int group, string address, string text)
         {
@@ -182,9 +180,10 @@ namespace BRAVOTIX.Tests
                 Get<TabControl>("TabPage").SelectedIndex = 2;
                 Get<ListBox>("listBox1").SelectedIndex = group;
                 DataGridView grid = Get<DataGridView>("dataGridSetting");
-                int row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == address).Index;
-                grid[4, row].Value = text;
-                typeof(DataGridView).GetMethod("OnCellValidated", Any).Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, row) });
+                grid.CurrentCell = grid[4, grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == address).Index];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                grid.EndEdit();
             });
             Settle();
         }

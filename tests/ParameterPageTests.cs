@@ -11,23 +11,26 @@ namespace BRAVOTIX.Tests
         [Fact]
         public void GroupShowsRangeDriveValueAndNoteAndRefusesBadEdits()
         {
+            using (new Drive())
             using (App app = new App())
             {
+                app.Connect("1");
                 DataGridView grid = app.Get<DataGridView>("dataGridSetting");
                 app.Ui(() =>
                 {
+                    app.Get<TabControl>("TabPage").SelectedIndex = 2;
                     app.Get<ListBox>("listBox1").SelectedIndex = 1;
                     grid.CurrentCell = grid[0, 4];
                 });
                 Assert.Equal(7, app.Ui(() => grid.Rows.Count));
-                Assert.Equal(new object[] { "225", "Max. Current", "1000～2000", "0", "0" }, app.Ui(() => new object[] { grid[0, 4].Value, grid[1, 4].Value, grid[2, 4].Value, grid[3, 4].Value, grid[4, 4].Value }));
+                Assert.Equal(new object[] { "225", "Max. Current", "1000～2000", "1000", "1000" }, app.Ui(() => new object[] { grid[0, 4].Value, grid[1, 4].Value, grid[2, 4].Value, grid[3, 4].Value, grid[4, 4].Value }));
                 Assert.StartsWith("Current auto-adjust", app.Ui(() => app.Get<TextBox>("PrarNote").Text));
 
                 app.EditSetting(1, "225", "3000");
                 Assert.Equal("Pararmeter range:1000 ～ 2000", app.Answer());
                 app.EditSetting(1, "225", "abc");
                 Assert.Equal("Please keyin a vaild number！", app.Answer());
-                Assert.Equal("0", app.Ui(() => grid[4, 4].Value));
+                Assert.Equal("1000", app.Ui(() => grid[4, 4].Value));
 
                 app.EditSetting(1, "225", "1500");
                 Assert.True(app.NoMessage());
