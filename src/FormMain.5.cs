@@ -452,7 +452,7 @@ namespace BRAVOTIX
     public void dgvCopy(DataGridView dgv)
     {
       //判斷是否有選取儲存格
-      if (dgv.GetCellCount(DataGridViewElementStates.Selected) > 0)
+      if (dgv.SelectedCells.Count > 0)
       {
         try
         {

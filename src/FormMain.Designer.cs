@@ -1405,6 +1405,7 @@ namespace BRAVOTIX
             this.MCdataView.Location = new System.Drawing.Point(10, 10);
             this.MCdataView.Name = "MCdataView";
             this.MCdataView.RowHeadersWidth = 50;
+            this.MCdataView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.MCdataView.Size = new System.Drawing.Size(760, 560);
             this.MCdataView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.MCdataView_CellEndEdit);
             this.MCdataView.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.Form1_MouseUp);

@@ -22,17 +22,10 @@ namespace BRAVOTIX.Tests
             return string.Join("|", grid.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
         }
 
+        /// <summary>Makes a cell the current one, as a right-click on it does.</summary>
         private static void Select(DataGridView grid, int column, int row)
         {
-            grid.ClearSelection();
-            if (column < 0)
-            {
-                grid.Rows[row].Selected = true;
-                foreach (DataGridViewCell cell in grid.Rows[row].Cells)
-                    cell.Selected = true;
-            }
-            else
-                grid[column, row].Selected = true;
+            grid.CurrentCell = grid[column, row];
         }
 
         private static void Menu(App app, int item)
@@ -71,13 +64,13 @@ namespace BRAVOTIX.Tests
                     Assert.True(app.Get<ContextMenuStrip>("contextMenuStrip_EN").Visible);
                     app.Get<ContextMenuStrip>("contextMenuStrip_EN").Close();
 
-                    Select(grid, -1, 3);
+                    Select(grid, 1, 3);
                     Menu(app, 0);
                     Select(grid, 0, 4);
                     Menu(app, 1);
                     Assert.Equal("1|INC|500|||", Row(grid, 4));
 
-                    Select(grid, -1, 1);
+                    Select(grid, 1, 1);
                     Menu(app, 2);
                     Assert.Equal("0|End Section||||", Row(grid, 1));
                     Select(grid, 0, 0);
@@ -88,7 +81,7 @@ namespace BRAVOTIX.Tests
                     Select(grid, 0, 1);
                     Menu(app, 4);
                     Assert.Equal("|||||", Row(grid, 1));
-                    Select(grid, -1, 1);
+                    Select(grid, 1, 1);
                     Menu(app, 3);
                     Assert.Equal("0|ABS|0|||", Row(grid, 1));
                     Assert.Equal("1|INC|500|||", Row(grid, 4));
