@@ -137,10 +137,10 @@ namespace BRAVOTIX
         i = 1;
         DeviceAddr.Text = "1";
       }
-      // The address text must parse as a byte. Ticking checkBox2 always uses 255 and ignores the
-      // typed address.
+      // Text that is no number from 0 to 255 gives station 0, which ends at the not-found message.
+      // Ticking checkBox2 always uses 255 and ignores the typed address.
       if (!checkBox2.Checked)
-        i = byte.Parse(DeviceAddr.Text);
+        byte.TryParse(DeviceAddr.Text, out i);
       else
         i = 255;
       if (CommConect() != 0) {

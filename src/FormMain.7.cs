@@ -731,9 +731,9 @@ namespace BRAVOTIX
             if (CommConect() != 0)
                 return;
 
-            // Byte.Parse throws on text that is not a whole number from 0 to 255.
+            // Text that is not a whole number from 0 to 255 starts the search at 0.
             if (DeviceAddr.Text != "")
-                addrstart = Byte.Parse(DeviceAddr.Text);
+                Byte.TryParse(DeviceAddr.Text, out addrstart);
             else
                 addrstart = 0;
             progressBar1.Value = addrstart;

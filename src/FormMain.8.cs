@@ -479,9 +479,8 @@ namespace BRAVOTIX
                 modbusmaster.Dispose();
                 mySerialPort.Close();
 
-                // A hit at addrstop itself is reported the same as no drive, and Deviceaddr is
-                // reset to 0.
-                if (Deviceaddr == 0 || Deviceaddr == addrstop)
+                // Deviceaddr is 0 when no drive answered.
+                if (Deviceaddr == 0)
                 {
                     Deviceaddr = 0;
                     if (language == "zh-CHT")

@@ -21,9 +21,12 @@ namespace BRAVOTIX.Tests
                 app.Click("CommRefresh");
                 Assert.Contains("/dev/ttyUSB0", app.Ui(() => app.Get<ComboBox>("SerialportNO").Items.Cast<string>().ToArray()));
 
-                app.Connect("5");
-                Assert.Equal("The driver isn't found.Please check that the model,site number and Baud Rate are correct！", app.Answer());
-                Assert.Equal("Driver Disconnected", app.Ui(() => app.Get<Label>("label73").Text));
+                foreach (string station in new[] { "5", "300" })
+                {
+                    app.Connect(station);
+                    Assert.Equal("The driver isn't found.Please check that the model,site number and Baud Rate are correct！", app.Answer());
+                    Assert.Equal("Driver Disconnected", app.Ui(() => app.Get<Label>("label73").Text));
+                }
 
                 app.Connect("1");
                 Assert.Equal("Driver Connected", app.Ui(() => app.Get<Label>("label73").Text));
@@ -65,6 +68,12 @@ namespace BRAVOTIX.Tests
                 app.Click("SearchDevice");
                 Assert.Equal("Find the driver !", app.Answer());
                 Assert.Equal(70, app.Get<ushort>("CurrentDeviceCode"));
+
+                // Text that is no station starts the search at 0.
+                app.Ui(() => app.Get<TextBox>("DeviceAddr").Text = "abc");
+                app.Click("SearchDevice");
+                Assert.Equal("Find the driver !", app.Answer());
+                Assert.Equal("1", app.Ui(() => app.Get<TextBox>("DeviceAddr").Text));
 
                 app.Ui(() => app.Get<TextBox>("DeviceAddr").Text = "2");
                 app.Click("SearchDevice");
