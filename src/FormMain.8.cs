@@ -327,8 +327,11 @@ namespace BRAVOTIX
         private void textBox39_TextChanged(object sender, EventArgs e)
         {
             MCdataView.ClearSelection();
-            // The box text is taken as a row index, and only that row stays selected.
-            MCdataView.Rows[Convert.ToInt32(textBox39.Text)].Selected = true;        
+            // The box text is taken as a row index, and only that row stays selected. Text that
+            // names no row of the grid selects none.
+            int row;
+            if (int.TryParse(textBox39.Text, out row) && row >= 0 && row < MCdataView.Rows.Count)
+                MCdataView.Rows[row].Selected = true;        
         }
 
         /// <summary>

@@ -207,6 +207,11 @@ namespace BRAVOTIX.Tests
                 app.Eventually("1", () => app.Get<TextBox>("textBox41").Text);
                 app.Eventually("2", () => app.Get<TextBox>("textBox39").Text);
                 Assert.True(app.Ui(() => app.Get<DataGridView>("MCdataView").Rows[2].Selected));
+
+                // A row past the grid's 64 selects none.
+                drive.Set(178, 64);
+                app.Eventually("64", () => app.Get<TextBox>("textBox39").Text);
+                Assert.Equal(0, app.Ui(() => app.Get<DataGridView>("MCdataView").SelectedRows.Count));
             }
         }
     }
