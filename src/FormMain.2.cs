@@ -37,7 +37,7 @@ namespace BRAVOTIX
                 // Refreshes MBValue from the drive first, so only parameters that differ from what
                 // the drive holds get written. On a read error nothing is written at all.
                 ReadMData(0, true);
-                if (ModbusErr) return;
+                if (ModbusErr) { this.Cursor = Cursors.Arrow; return; }
                 foreach (string[,] stringis in ParaSetList)//write user parameter
                 {
                     int size = stringis.GetLength(0);
@@ -158,7 +158,7 @@ namespace BRAVOTIX
                 MBTable table1;
                 this.Cursor = Cursors.WaitCursor;
                 ReadMData(0, true);
-                if (ModbusErr) return;
+                if (ModbusErr) { this.Cursor = Cursors.Arrow; return; }
                 foreach (string[,] stringis in ParaSetList)//write user parameter
                 {
                     int size = stringis.GetLength(0);

@@ -265,7 +265,7 @@ namespace BRAVOTIX
             TextBox txb1 = (TextBox)sender;
 
             ushort addr = Convert.ToUInt16(txb1.Tag);
-            Int64 value = Convert.ToInt32(txb1.Text);
+            Int64 value = Convert.ToInt64(txb1.Text);
 
             WriteData(addr, value);
 

@@ -576,6 +576,7 @@ namespace BRAVOTIX
                                                 else
                                                 if (language == "en")
                                                 { MessageBox.Show("Pararmeter vaildation error!", Convert.ToUInt16(split_data[0]).ToString(), MessageBoxButtons.OK, MessageBoxIcon.Stop); return; }
+                                                return;
                                             }
                                             else
                                             {
@@ -591,7 +592,7 @@ namespace BRAVOTIX
                                             else
                                                 if(language == "en")
                                             { MessageBox.Show("Pararmeter error!", Convert.ToUInt16(split_data[0]).ToString(), MessageBoxButtons.OK, MessageBoxIcon.Stop); return; }
-                                           
+                                            return;
                                         }
                                         
                                     }
@@ -602,7 +603,7 @@ namespace BRAVOTIX
                                         else
                                             if(language == "en")
                                         { MessageBox.Show("the file is currupted!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop); return; }
-                                        
+                                        return;
                                     }
                                 }
                                 // The view is refreshed only once every line has passed.
