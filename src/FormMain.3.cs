@@ -17,8 +17,7 @@ namespace BRAVOTIX
             {
                 // The .dat file is tab-separated text with one program line per row.
                 OpenFileDialog openFileDialog = new OpenFileDialog { Filter = "dat文件|*.dat", Multiselect = false, Title = "打開文件" };
-                openFileDialog.ShowDialog();
-                if (openFileDialog.FileName != null)
+                if (openFileDialog.ShowDialog() == DialogResult.OK && openFileDialog.FileName != null)
                 {
                     // Big5 is tried first, and Load_gb handles GB2312. English command names are
                     // ASCII and read the same under either encoding, so they never trigger the
@@ -63,11 +62,9 @@ namespace BRAVOTIX
                                 for (int i = 0; i < row; i++)
                                 {
                                     string[] vc = linedata[i].Split('\t');
-                                    // Up to six tab-separated fields per line, written to columns
-                                    // 0-5. A line with exactly one field passes this check, but
-                                    // vc[1] then throws. The catch at the end logs it, and the
-                                    // import stops without a message.
-                                    if (vc.Length < 1 || vc.Length > 6)
+                                    // Two to six tab-separated fields per line, written to columns
+                                    // 0-5. vc[1] is the command name.
+                                    if (vc.Length < 2 || vc.Length > 6)
                                     {
                                         if (language == "zh-CHT")
                                         {
@@ -356,7 +353,7 @@ namespace BRAVOTIX
                                 for (int i = 0; i < row; i++)
                                 {
                                     string[] vc = linedata[i].Split('\t');
-                                    if (vc.Length < 1 || vc.Length > 6)
+                                    if (vc.Length < 2 || vc.Length > 6)
                                     {
                                         if (language == "zh-CHT")
                                         {

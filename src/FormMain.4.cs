@@ -70,8 +70,8 @@ namespace BRAVOTIX
 
                         if (value2 == "絕對位置" || value2 == "ABS")
                         {
-                            // Only the operation cell is null-checked. This cell is read directly.
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            // An empty cell reads as "" and fails the parse below.
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
 
                             // A parse failure packs 0 in place of the value and flags the row. The
                             // row is still reported and the method returns before anything is
@@ -92,7 +92,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "相對位置" || value2 == "INC")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try { buf = Convert.ToInt32(value1); }
                             catch { beInputSuccess = 1; buf = 0; }
 
@@ -106,7 +106,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "定速運行" || value2 == "Speed Control")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                             try
                             {
                                 // The speed is read as Int16 and then limited to plus or minus
@@ -141,7 +141,7 @@ namespace BRAVOTIX
 
                         else if (value2 == "設定位置" || value2 == "Set Position")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try { buf = Convert.ToInt32(value1); }
                             catch { beInputSuccess = 1; buf = 0; }
 
@@ -155,7 +155,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "返回原點" || value2 == "ORG")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                             try
                             {
                                 buf = Convert.ToInt16(value1);
@@ -174,7 +174,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "通用接腳輸出" || value2 == "Output")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                             try
                             {
                                 // ToUInt16 throws on negative or too-large text, so the catch is
@@ -195,7 +195,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "設定啟動速度" || value2 == "Start Speed")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -215,7 +215,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "設定停止速度" || value2 == "Stop speed")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -233,7 +233,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "設定位置速度" || value2 == "Position Speed")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -252,7 +252,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "回原點速度" || value2 == "Homing speed")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -270,7 +270,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "原點接近速度" || value2 == "Moving speed after reached Home")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -289,7 +289,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "原點偏移量" || value2 == "Offset amount of homing")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try { buf = Convert.ToInt32(value1); }
                             catch { beInputSuccess = 1; buf = 0; }
 
@@ -303,7 +303,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "設定加速度" || value2 == "Acc")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -322,7 +322,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "設定減速度" || value2 == "Dec")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -340,7 +340,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "到位脈衝寬度")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try { buf = Convert.ToInt32(value1); }
                             catch { beInputSuccess = 1; buf = 0; }
 
@@ -354,11 +354,11 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "延時跳轉" || value2 == "Wait Jump")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             // Wait Jump and Loop read extra parameters from cells 3 and 4, which
                             // other steps do not use.
-                            value3 = MCdataView.Rows[i].Cells[3].Value.ToString();
-                            string value4 = MCdataView.Rows[i].Cells[4].Value.ToString();
+                            value3 = Convert.ToString(MCdataView.Rows[i].Cells[3].Value);
+                            string value4 = Convert.ToString(MCdataView.Rows[i].Cells[4].Value);
                             
                             
                             try
@@ -399,8 +399,8 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "循環跳轉" || value2 == "Loop")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();              //eg.50000
-                            value3 = MCdataView.Rows[i].Cells[3].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);              //eg.50000
+                            value3 = Convert.ToString(MCdataView.Rows[i].Cells[3].Value);
                             try
                             {
                                 modeCycle = Convert.ToUInt16(value1);
@@ -433,8 +433,8 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "設定追電定位")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
-                            value3 = MCdataView.Rows[i].Cells[3].Value.ToString();
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
+                            value3 = Convert.ToString(MCdataView.Rows[i].Cells[3].Value);
                             try
                             {
                                 modeJump = Convert.ToUInt16(value1);
@@ -444,7 +444,7 @@ namespace BRAVOTIX
                                     beInputSuccess = 1;
                                 }
                                 modeCycle = Convert.ToUInt16(value3);
-                                if(modeJump<0||modeJump>5000)
+                                if(modeCycle<0||modeCycle>5000)
                                 {
                                     beInputSuccess = 1;
                                 }
@@ -470,7 +470,7 @@ namespace BRAVOTIX
                         {
                             // The follow-positioning steps are matched only by their Chinese
                             // labels and carry a full 32-bit target with no range check.
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             
                             try { buf = Convert.ToInt32(value1); }
                             catch { beInputSuccess = 1; buf = 0; }
@@ -485,7 +485,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "相對追電定位")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try { buf = Convert.ToInt32(value1); }
                             catch { beInputSuccess = 1; buf = 0; }
 
@@ -499,7 +499,7 @@ namespace BRAVOTIX
                         }
                         else if (value2 == "Analog Control" || value2 == "類比運行")
                         {
-                            value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                            value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                             try
                             {
                                 buf = Convert.ToUInt16(value1);
@@ -655,7 +655,7 @@ namespace BRAVOTIX
                             
                             if (value2 == "絕對位置" || value2 == "ABS")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
 
                                 try { buf = Convert.ToInt32(value1); }
                                 catch { beInputSuccess = 1; buf = 0; }                         //將option2值轉成整數型態之後存到buf變數
@@ -672,7 +672,7 @@ namespace BRAVOTIX
                             }
                             else if (value2 == "相對位置" || value2 == "INC")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try { buf = Convert.ToInt32(value1); }
                                 catch { beInputSuccess = 1; buf = 0; }
 
@@ -686,7 +686,7 @@ namespace BRAVOTIX
                             }
                             else if (value2 == "定速運行" || value2 == "Speed Control")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                                 try
                                 {
                                     buf = Convert.ToInt16(value1);
@@ -715,7 +715,7 @@ namespace BRAVOTIX
                             }
                             else if (value2 == "設定位置" || value2 == "Set Position")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try { buf = Convert.ToInt32(value1); }
                                 catch { beInputSuccess = 1; buf = 0; }
 
@@ -730,7 +730,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "返回原點" || value2 == "ORG")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                                 try
                                 {
                                     buf = Convert.ToInt16(value1);
@@ -749,7 +749,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "通用接腳輸出" || value2 == "Output")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -768,7 +768,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "設定啟動速度" || value2 == "Start Speed")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -787,7 +787,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "設定停止速度" || value2 == "Stop speed")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -806,7 +806,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "設定位置速度" || value2 == "Position Speed")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -826,7 +826,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "回原點速度" || value2 == "Homing speed")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -845,7 +845,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "原點接近速度" || value2 == "Moving speed after reached Home")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -865,7 +865,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "原點偏移量" || value2 == "Offset amount of homing")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try { buf = Convert.ToInt32(value1); }
                                 catch { beInputSuccess = 1; buf = 0; }
 
@@ -880,7 +880,7 @@ namespace BRAVOTIX
 
                             else if (value2 == "設定加速度" || value2 == "Acc")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -899,7 +899,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "設定減速度" || value2 == "Dec")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);
@@ -918,7 +918,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "到位脈衝寬度")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try { buf = Convert.ToInt32(value1); }
                                 catch { beInputSuccess = 1; buf = 0; }
 
@@ -933,9 +933,9 @@ namespace BRAVOTIX
                             
                             else if (value2 == "延時跳轉" || value2 == "Wait Jump")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
-                                value3 = MCdataView.Rows[i].Cells[3].Value.ToString();
-                                string value4 = MCdataView.Rows[i].Cells[4].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
+                                value3 = Convert.ToString(MCdataView.Rows[i].Cells[3].Value);
+                                string value4 = Convert.ToString(MCdataView.Rows[i].Cells[4].Value);
                                 
                                 
                                 try
@@ -970,8 +970,8 @@ namespace BRAVOTIX
                             
                             else if (value2 == "循環跳轉" || value2 == "Loop")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();              //eg.50000
-                                value3 = MCdataView.Rows[i].Cells[3].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);              //eg.50000
+                                value3 = Convert.ToString(MCdataView.Rows[i].Cells[3].Value);
                                 try
                                 {
                                     modeCycle = Convert.ToUInt16(value1);
@@ -1003,8 +1003,8 @@ namespace BRAVOTIX
                             
                             else if (value2 == "設定追電定位")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();
-                                value3 = MCdataView.Rows[i].Cells[3].Value.ToString();
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);
+                                value3 = Convert.ToString(MCdataView.Rows[i].Cells[3].Value);
                                 try
                                 {
                                     modeJump = Convert.ToUInt16(value1);
@@ -1013,7 +1013,7 @@ namespace BRAVOTIX
                                         beInputSuccess = 1;
                                     }
                                     modeCycle = Convert.ToUInt16(value3);
-                                    if (modeJump < 0 || modeJump > 5000)
+                                    if (modeCycle < 0 || modeCycle > 5000)
                                     {
                                         beInputSuccess = 1;
                                     }
@@ -1038,7 +1038,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "絕對追電定位")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 
                                 try { buf = Convert.ToInt32(value1); }
                                 catch { beInputSuccess = 1; buf = 0; }
@@ -1054,7 +1054,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "相對追電定位")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try { buf = Convert.ToInt32(value1); }
                                 catch { beInputSuccess = 1; buf = 0; }
 
@@ -1069,7 +1069,7 @@ namespace BRAVOTIX
                             
                             else if (value2 == "Analog Control" || value2 == "類比運行")
                             {
-                                value1 = MCdataView.Rows[i].Cells[2].Value.ToString();           //eg.50000
+                                value1 = Convert.ToString(MCdataView.Rows[i].Cells[2].Value);           //eg.50000
                                 try
                                 {
                                     buf = Convert.ToUInt16(value1);

@@ -505,7 +505,8 @@ namespace BRAVOTIX
         }
 
         //補回刪除的行數
-        dgv.Rows.Add(i);
+        if (i > 0)
+          dgv.Rows.Add(i);
 
         //更新行號
         for (i = 0; i < dgv.Rows.Count; i++)

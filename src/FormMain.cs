@@ -362,7 +362,7 @@ namespace BRAVOTIX
 
         ushort[] MultiControlData = new ushort[512];
         string[] MuiltFunStr = new string[] { "絕對位置", "相對位置", "定速運行", "減速停止", "緊急停止", "設定位置", "返回原點", "通用接腳輸出", "設定啟動速度", "設定停止速度", "設定位置速度", "回原點速度", "原點接近速度", "原點偏移量", "設定加速度", "設定減速度", "到位脈衝寬度","延時跳轉", "循環跳轉", "設定追電定位", "絕對追電定位", "相對追電定位", "類比運行", "類比開關", "段落結束"};
-        string[] MuiltFunStr_EN = new string[] { "ABS", "INC", "Speed Control", "DecStop", "緊急停止", "Set Position", "ORG", "Output", "Start Speed", "設定停止速度", "Position Speed", "回原點速度", "原點接近速度", "原點偏移量", "設定加速度", "Acc", "Dec", "到位脈衝寬度", "Wait Jump", "Loop", "設定追電定位", "絕對追電定位", "相對追電定位", "Analog Control", "End Section" };
+        string[] MuiltFunStr_EN = new string[] { "ABS", "INC", "Speed Control", "DecStop", "緊急停止", "Set Position", "ORG", "Output", "Start Speed", "設定停止速度", "Position Speed", "回原點速度", "原點接近速度", "原點偏移量", "Acc", "Dec", "到位脈衝寬度", "Wait Jump", "Loop", "設定追電定位", "絕對追電定位", "相對追電定位", "Analog Control", "類比開關", "End Section" };
         #endregion
         ushort readcount = 32;
         /// <summary>
