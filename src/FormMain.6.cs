@@ -508,7 +508,7 @@ namespace BRAVOTIX
 						}
 						// Polls at most 51 times at 100 ms, so the form closes after about 5 s
 						// even if the thread has not ended.
-						while (this.ModbusReadThread.ThreadState != System.Threading.ThreadState.Aborted)
+						while (this.ModbusReadThread.IsAlive)
 						{
 							Thread.Sleep(100);
 							num++;
@@ -529,7 +529,7 @@ namespace BRAVOTIX
 						this.ModbusReadThread.Abort();
 						this.timer.Stop();
 						int num2 = 0;
-						while (this.ModbusReadThread.ThreadState != System.Threading.ThreadState.Aborted)
+						while (this.ModbusReadThread.IsAlive)
 						{
 							Thread.Sleep(100);
 							num2++;

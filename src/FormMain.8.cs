@@ -801,7 +801,7 @@ namespace BRAVOTIX
         /// <summary>
         /// Reloads FormMain's texts and stops polling by setting comstatus to 0 and aborting
         /// ModbusReadThread. It saves the choice and waits up to 50 × 100 ms = 5 s for the thread
-        /// to reach Aborted. It then ends the program either way and does not start it again.
+        /// to end. It then ends the program either way and does not start it again.
         /// </summary>
         private void comboBox_Lan_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -850,7 +850,7 @@ namespace BRAVOTIX
             }
 
             //短暂延时，使线程有足够的时间终止
-            while (ModbusReadThread.ThreadState != ThreadState.Aborted)
+            while (ModbusReadThread.IsAlive)
             {
                 Thread.Sleep(100);
                 l++;
