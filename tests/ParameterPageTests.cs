@@ -25,6 +25,12 @@ namespace BRAVOTIX.Tests
                 Assert.Equal(7, app.Ui(() => grid.Rows.Count));
                 Assert.Equal(new object[] { "225", "Max. Current", "1000～2000", "1000", "1000" }, app.Ui(() => new object[] { grid[0, 4].Value, grid[1, 4].Value, grid[2, 4].Value, grid[3, 4].Value, grid[4, 4].Value }));
                 Assert.StartsWith("Current auto-adjust", app.Ui(() => app.Get<TextBox>("PrarNote").Text));
+                app.Ui(() =>
+                {
+                    app.Get<ListBox>("listBox1").SelectedIndex = 4;
+                    grid.CurrentCell = grid[0, 0];
+                });
+                Assert.Contains("003：Speed mode：", app.Ui(() => app.Get<TextBox>("PrarNote").Text));
 
                 app.EditSetting(1, "225", "3000");
                 Assert.Equal("Pararmeter range:1000 ～ 2000", app.Answer());
