@@ -106,15 +106,15 @@ namespace BRAVOTIX
         {
             // Resource keys follow the designer pattern: the first entry is "Name.Items", later
             // ones add the index, e.g. "Name.Items1", "Name.Items2". The item count is taken from
-            // the live list, so the resources need one key per entry.
+            // the live list, and an entry with no key keeps its text.
             if (list.Items.Count > 0)
             {
                 string name = list.Name + ".Items";
-                list.Items[0] = resources.GetString(name);
+                list.Items[0] = resources.GetString(name) ?? list.Items[0];
                 for (int i = 1; i < list.Items.Count; i++)
                 {
                     name = list.Name + ".Items";
-                    list.Items[i] = resources.GetString(name + i.ToString());
+                    list.Items[i] = resources.GetString(name + i.ToString()) ?? list.Items[i];
                 }
             }
         }
@@ -140,11 +140,11 @@ namespace BRAVOTIX
                     return;
 
                 string name = cob.Name + ".Items";
-                cob.Items[0] = resources.GetString(name);
+                cob.Items[0] = resources.GetString(name) ?? cob.Items[0];
                 for (int i = 1; i < cob.Items.Count; i++)
                 {
                     name = cob.Name + ".Items";
-                    cob.Items[i] = resources.GetString(name + i.ToString());
+                    cob.Items[i] = resources.GetString(name + i.ToString()) ?? cob.Items[i];
                 }
             }
         }
