@@ -154,7 +154,7 @@ namespace BRAVOTIX.Tests
 
         /// <summary>
         /// Waits for a file dialog, types the path into it, presses Open or Save and waits until the
-        /// form has dealt with the file.
+        /// dialog has closed and the form has dealt with the file.
         /// </summary>
         public void AnswerFile(string path)
         {
@@ -166,6 +166,8 @@ namespace BRAVOTIX.Tests
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(owner)).Text = path;
                 ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(owner)).PerformClick();
             }));
+            while (Find("DialogForm", 0) == dialog)
+                Thread.Sleep(20);
             Settle();
         }
 
