@@ -429,30 +429,18 @@ namespace BRAVOTIX
 			int columnCount = dataview.ColumnCount;
 			for (int i = 0; i < length; i++)
 			{
-				FormMain.j j = new FormMain.j();
 				dataview.Rows.Add(1);
 				for (int k = 0; k < columnCount; k++)
 				{
 					dataview.Rows[i].Cells[k].Value = Arrays[i, k];
 				}
-				j.num = Convert.ToUInt16(Arrays[i, 0]);
-				FormMain.MBTable mbtable = MBList[MBList.FindIndex(new Predicate<FormMain.MBTable>(j.aa))];
-				DataGridViewCell dataGridViewCell = dataview.Rows[i].Cells[2];
+				ushort addr = Convert.ToUInt16(Arrays[i, 0]);
+				MBTable mbtable = MBList[MBList.FindIndex(table => table.addr == addr)];
 				// For example, Min 0, Max 3000 and unit "rpm" give "0rpm～3000rpm".
-				string[] value = new string[]
-				{
-					mbtable.Min.ToString(),
-					Arrays[i, 2],
-					"～",
-					mbtable.Max.ToString(),
-					Arrays[i, 2]
-				};
-				dataGridViewCell.Value = string.Concat(value);
-				long num = MBValue[(int)mbtable.valueindex];
-				dataview.Rows[i].Cells[3].Value = num.ToString();
-				num = MBDTValue[(int)mbtable.valueindex];
-				dataview.Rows[i].Cells[4].Value = num.ToString();
-				if (MBValue[(int)mbtable.valueindex] == MBDTValue[(int)mbtable.valueindex])
+				dataview.Rows[i].Cells[2].Value = mbtable.Min + Arrays[i, 2] + "～" + mbtable.Max + Arrays[i, 2];
+				dataview.Rows[i].Cells[3].Value = MBValue[mbtable.valueindex].ToString();
+				dataview.Rows[i].Cells[4].Value = MBDTValue[mbtable.valueindex].ToString();
+				if (MBValue[mbtable.valueindex] == MBDTValue[mbtable.valueindex])
 				{
 					this.dataGridSetting[4, i].Style.BackColor = Color.White;
 				}
@@ -566,15 +554,13 @@ namespace BRAVOTIX
 
 		private void HomeMode_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			FormMain.k k = new FormMain.k();
 			ComboBox comboBox = (ComboBox)sender;
-			k.num = Convert.ToUInt16(comboBox.Tag);
-			int index = this.MBList.FindIndex(new Predicate<FormMain.MBTable>(k.ab));
-			FormMain.MBTable mbtable = this.MBList[index];
+			ushort addr = Convert.ToUInt16(comboBox.Tag);
+			MBTable mbtable = MBList[MBList.FindIndex(table => table.addr == addr)];
 			// The selected index is the register value. The cache is updated before it is written
 			// to the drive.
-			this.MBValue[(int)mbtable.valueindex] = comboBox.SelectedIndex;
-			this.WriteData(k.num, comboBox.SelectedIndex);
+			MBValue[mbtable.valueindex] = comboBox.SelectedIndex;
+			WriteData(addr, comboBox.SelectedIndex);
 		}
 	}
 }
