@@ -1,13 +1,10 @@
 using System;
-using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using Modbus.Device;
-using BRAVOTIX;
 using BRAVOTIX.Properties;
-using System.Runtime.CompilerServices;
 
 namespace BRAVOTIX
 {
@@ -129,37 +126,36 @@ namespace BRAVOTIX
 					else
 					{
 						textBox.BackColor = Color.LightPink;
-						long num = value & 255L;
+						long code = value & 255L;
 						// Fault codes outside 1 to 26 show only the number on a pink background.
-						if (num > 26L || num < 1L)
+						if (code > 26L || code < 1L)
 						{
 							return;
 						}
-						// The index is the fault code minus one, so case 9u is code 10. Codes 4 to
-						// 9 and 21 to 24 get no text and show only the number on pink.
-						switch ((uint)(num - 1L))
+						// Codes 4 to 9 and 21 to 24 get no text and show only the number on pink.
+						switch (code)
 						{
-						case 0u:
+						case 1L:
 							textBox.Text += ":CpuRam";
 							return;
-						case 1u:
+						case 2L:
 							textBox.Text += ":CpuVol";
 							return;
-						case 2u:
+						case 3L:
 							textBox.Text += ":CpuTmp";
 							return;
-						case 3u:
-						case 4u:
-						case 5u:
-						case 6u:
-						case 7u:
-						case 8u:
-						case 20u:
-						case 21u:
-						case 22u:
-						case 23u:
+						case 4L:
+						case 5L:
+						case 6L:
+						case 7L:
+						case 8L:
+						case 9L:
+						case 21L:
+						case 22L:
+						case 23L:
+						case 24L:
 							break;
-						case 9u:
+						case 10L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -174,7 +170,7 @@ namespace BRAVOTIX
 							// Languages other than zh-CHT and en get no label for this code.
 							break;
 						}
-						case 10u:
+						case 11L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -188,7 +184,7 @@ namespace BRAVOTIX
 							}
 							break;
 						}
-						case 11u:
+						case 12L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -202,7 +198,7 @@ namespace BRAVOTIX
 							}
 							break;
 						}
-						case 12u:
+						case 13L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -216,7 +212,7 @@ namespace BRAVOTIX
 							}
 							break;
 						}
-						case 13u:
+						case 14L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -230,7 +226,7 @@ namespace BRAVOTIX
 							}
 							break;
 						}
-						case 14u:
+						case 15L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -244,13 +240,13 @@ namespace BRAVOTIX
 							}
 							break;
 						}
-						case 15u:
+						case 16L:
 							textBox.Text += ":GateErr";
 							return;
-						case 16u:
+						case 17L:
 							textBox.Text += ":OffsetErr";
 							return;
-						case 17u:
+						case 18L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -264,13 +260,13 @@ namespace BRAVOTIX
 							}
 							break;
 						}
-						case 18u:
+						case 19L:
 							textBox.Text += ":StallDet";
 							return;
-						case 19u:
+						case 20L:
 							textBox.Text += ":EEPErr";
 							return;
-						case 24u:
+						case 25L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -284,7 +280,7 @@ namespace BRAVOTIX
 							}
 							break;
 						}
-						case 25u:
+						case 26L:
 						{
 							if (language == "zh-CHT")
 							{
@@ -317,7 +313,7 @@ namespace BRAVOTIX
 				switch (disptype)
 				{
 				case 0:
-					if (value >= 0L && value < (long)comboBox.Items.Count)
+					if (value >= 0L && value < comboBox.Items.Count)
 					{
 						comboBox.SelectedIndex = (int)value;
 						return;
@@ -327,7 +323,7 @@ namespace BRAVOTIX
 					comboBox.SelectedIndex = comboBox.Items.Count - 1;
 					return;
 				case 1:
-					if (value >= 0L && value < (long)comboBox.Items.Count)
+					if (value >= 0L && value < comboBox.Items.Count)
 					{
 						comboBox.SelectedIndex = (int)value;
 						return;
@@ -358,7 +354,7 @@ namespace BRAVOTIX
 					}
 					break;
 				case 4:
-					if (value < (long)comboBox.Items.Count)
+					if (value < comboBox.Items.Count)
 					{
 						comboBox.SelectedIndex = (int)value;
 						return;
@@ -366,7 +362,7 @@ namespace BRAVOTIX
 					break;
 				case 5:
 					// The value is 1-based here: value 1 selects index 0, and 0 is ignored.
-					if (value < (long)(comboBox.Items.Count + 1) && value != 0L)
+					if (value < comboBox.Items.Count + 1 && value != 0L)
 					{
 						comboBox.SelectedIndex = (int)(value - 1L);
 						return;
@@ -393,9 +389,9 @@ namespace BRAVOTIX
 				case 1:
 				{
 					// Tag holds the bit number to test. For example, Tag "3" tests mask 8.
-					byte num2 = Convert.ToByte(pictureBox.Tag.ToString());
-					ushort num3 = (ushort)(1 << (int)(num2 & 31));
-					if (((ushort)value & num3) == 0)
+					byte bit = Convert.ToByte(pictureBox.Tag.ToString());
+					ushort mask = (ushort)(1 << bit);
+					if (((ushort)value & mask) == 0)
 					{
 						pictureBox.Image = Resources.none;
 						return;
@@ -458,16 +454,15 @@ namespace BRAVOTIX
 		/// </summary>
 		private string FindRealName(string userdefname)
 		{
-			string text = "";
-			int num = this.UserDefineName1.Length;
-			for (int i = 1; i < num; i += 2)
+			string realName = "";
+			for (int i = 1; i < this.UserDefineName1.Length; i += 2)
 			{
 				if (this.UserDefineName1[i] == userdefname)
 				{
-					text = this.UserDefineName1[i - 1];
+					realName = this.UserDefineName1[i - 1];
 				}
 			}
-			return text;
+			return realName;
 		}
 
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -483,7 +478,7 @@ namespace BRAVOTIX
 						Thread.Sleep(100);
 						this.ModbusReadThread.Abort();
 						this.timer.Stop();
-						int num = 0;
+						int waited = 0;
 						if (this.comboBox_Lan.Text == "繁體中文")
 						{
 							Settings.Default.DefaultLanguage = "zh-CHT";
@@ -499,8 +494,8 @@ namespace BRAVOTIX
 						while (this.ModbusReadThread.IsAlive)
 						{
 							Thread.Sleep(100);
-							num++;
-							if (num > 50)
+							waited++;
+							if (waited > 50)
 							{
 								break;
 							}
@@ -516,12 +511,12 @@ namespace BRAVOTIX
 						Thread.Sleep(100);
 						this.ModbusReadThread.Abort();
 						this.timer.Stop();
-						int num2 = 0;
+						int waited = 0;
 						while (this.ModbusReadThread.IsAlive)
 						{
 							Thread.Sleep(100);
-							num2++;
-							if (num2 > 50)
+							waited++;
+							if (waited > 50)
 							{
 								break;
 							}

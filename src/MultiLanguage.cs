@@ -7,8 +7,6 @@ using System.Resources;
 using System.ComponentModel;
 using System.Threading;
 
-using BRAVOTIX;
-
 namespace BRAVOTIX
 {
     /// <summary>
