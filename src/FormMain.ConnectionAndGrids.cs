@@ -77,7 +77,7 @@ namespace BRAVOTIX
       // Tag holds the output's bit number, and only its low 5 bits are used. Tag 3 gives mask 1 <<
       // 3 = 0x0008. The register at 428 is read first so that only this checkbox's bit is set or
       // cleared and the other outputs keep their current state.
-      OutputStatus = (ushort)(1 << (int)(OutputStatus & 0x1f));
+      OutputStatus = (ushort)(1 << OutputStatus);
 
       //根據Checkbox狀態改變輸出位址
       OutputStatus = !cb.Checked ? (ushort)(outputs[0] & (~OutputStatus)) : (ushort)(outputs[0] | OutputStatus);

@@ -544,7 +544,7 @@ namespace BRAVOTIX
             byte index;
             // Nothing is read while disconnected or after any earlier Modbus failure, until
             // ModbusErr is cleared.
-            while (comstatus != connected || ModbusErr)
+            if (comstatus != connected || ModbusErr)
                 return;
             // Waits in 20 ms steps while another read holds ModbusReadThreadLock.
             while (ModbusReadThreadLock)
@@ -575,16 +575,11 @@ namespace BRAVOTIX
                         // otherwise.
                         if (table.sign == 1)
                         {
-                            int a = index;
-                            index = (byte)(a + 1);
-                            short tmpshort = (short)regs[a];
-                            MBValue[table.valueindex] = tmpshort;
+                            MBValue[table.valueindex] = (short)regs[index++];
                         }
                         else
                         {
-                            int a = index;
-                            index = (byte)(a + 1);
-                            MBValue[table.valueindex] = regs[a];
+                            MBValue[table.valueindex] = regs[index++];
                         }
                     }
                     else if (table.length == 2)
@@ -603,7 +598,7 @@ namespace BRAVOTIX
                             regdata += ((long)regs[index] << (16 * i));
                         MBValue[table.valueindex] = regdata;
                     }
-                    addr = (ushort)(addr + (ushort)table.length);
+                    addr += table.length;
                 }
             }
             catch (Exception mb)

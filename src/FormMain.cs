@@ -479,14 +479,14 @@ namespace BRAVOTIX
                     // actually closed.
                     comstatus = 0;
                     // Both sleeps run on the UI thread and freeze the window for their length.
-                    Thread.Sleep((int)(500));
+                    Thread.Sleep(500);
                     this.Cursor = Cursors.Arrow;
                     MessageBox.Show("參數已重置，請斷電後連接！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // The lock is raised and held for 400 ms before the master is disposed and the
                     // port closed. Disposing first would pull the master away from anything still
                     // using it.
                     ModbusReadThreadLock = true;
-                    Thread.Sleep((int)(400));
+                    Thread.Sleep(400);
                     modbusmaster.Dispose();
                     mySerialPort.Close();
                 }
@@ -499,11 +499,11 @@ namespace BRAVOTIX
                     this.Cursor = Cursors.WaitCursor;
                     WriteData(206, 1);
                     comstatus = 0;
-                    Thread.Sleep((int)(500));
+                    Thread.Sleep(500);
                     this.Cursor = Cursors.Arrow;
                     MessageBox.Show("Pararmeters reset, please connter after power off! ", "Attention ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ModbusReadThreadLock = true;
-                    Thread.Sleep((int)(400));
+                    Thread.Sleep(400);
                     modbusmaster.Dispose();
                     mySerialPort.Close();
                 }
