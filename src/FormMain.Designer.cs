@@ -1408,7 +1408,7 @@ namespace BRAVOTIX
             this.MCdataView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.MCdataView.Size = new System.Drawing.Size(760, 560);
             this.MCdataView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.MCdataView_CellEndEdit);
-            this.MCdataView.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.Form1_MouseUp);
+            this.MCdataView.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.MCdataView_CellMouseUp);
             this.段號.Name = "段號";
             this.段號.Width = 60;
             this.Column1.Name = "Column1";
@@ -1546,7 +1546,7 @@ namespace BRAVOTIX
             this.Controls.Add(this.TabPage);
             this.Name = "FormMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.TabPage.ResumeLayout(false);
             this.ResumeLayout(false);

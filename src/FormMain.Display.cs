@@ -465,7 +465,7 @@ namespace BRAVOTIX
 			return realName;
 		}
 
-		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+		private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (this.started)
 			{
@@ -530,7 +530,7 @@ namespace BRAVOTIX
 			}
 		}
 
-		private void Form1_MouseUp(object sender, DataGridViewCellMouseEventArgs e)
+		private void MCdataView_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			// RowIndex -1 is the header row, so the menu opens only on data rows.
 			if (e.Button == System.Windows.Forms.MouseButtons.Right && e.RowIndex >= 0)
