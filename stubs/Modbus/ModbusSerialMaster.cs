@@ -86,15 +86,8 @@ namespace Modbus.Device
                     {
                         return Exchange(frame, replyLength);
                     }
-                    catch (TimeoutException)
+                    catch (Exception e) when ((e is TimeoutException || e is IOException) && attempt < Transport.Retries)
                     {
-                        if (attempt >= Transport.Retries)
-                            throw;
-                    }
-                    catch (IOException)
-                    {
-                        if (attempt >= Transport.Retries)
-                            throw;
                     }
                 }
             }
